@@ -1,0 +1,43 @@
+using UnityEngine;
+
+public class Localizer : MonoBehaviour {
+	
+	public Sprite Idou001;
+	public Sprite Idou002;
+
+
+	// Use this for initialization
+	void Start () {
+		
+		
+		//日本語
+		if (Application.systemLanguage == SystemLanguage.Japanese) {
+			IdouSPC01();
+			
+			
+		} else {
+			
+			IdouSPC02();
+			
+		}
+		
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+	}
+	
+	void IdouSPC01(){
+		SpriteRenderer spriteRenderer =  this.gameObject.GetComponent<SpriteRenderer>();
+		spriteRenderer.sprite = Idou001;
+	}
+	
+	
+	void IdouSPC02(){
+		SpriteRenderer spriteRenderer =  this.gameObject.GetComponent<SpriteRenderer>();
+		spriteRenderer.sprite = Idou002;
+	}
+	
+}
