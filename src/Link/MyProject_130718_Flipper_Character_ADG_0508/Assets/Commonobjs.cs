@@ -20,6 +20,7 @@ public class Commonobjs : MonoBehaviour {
 			if(!created){
 					DontDestroyOnLoad(this);
 					created = true;
+					commons = gameObject;
 
 
 
