@@ -277,7 +277,8 @@ namespace UnityEngine {
 
 	public enum RuntimePlatform {
 		Android,
-		IPhonePlayer
+		IPhonePlayer,
+		WindowsEditor
 	}
 
 	public enum SystemLanguage {

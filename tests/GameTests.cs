@@ -95,6 +95,13 @@ public class GameTests {
 		Play.Taps("btn_close2");
 		Assert.Equal(50f, Play.Local("Itembox00").y);
 		Assert.Equal(49f, Play.Local("Item001b").y);
+
+		// An item saved transformed shows its transformed image large after a restart.
+		Play.Start();
+		Play.Continue("Item13 3");
+		Play.Taps("hold:ItemWaku03");
+		Assert.Equal(1.9f, Play.Local("Item013b").y);
+		Assert.Equal("Texture01", Play.SpriteOn("Item013b"));
 	}
 
 	[Fact]

@@ -1,3 +1,4 @@
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -42,6 +43,16 @@ public class MenuTests {
 		Play.Taps("btn0002");
 		string output = Play.Output.ToString();
 		Assert.True(output.IndexOf("interstitial ca-app-pub-example/android-interstitial shown") < output.IndexOf("scene MainGames"));
+		Assert.StartsWith(": MainGames, camera (60, 0, 0), SceneNO 5", Play.Line());
+
+		// In the editor Commonobjs makes no interstitial: continue goes on without one.
+		Play.Start();
+		Object.Destroy(Commonobjs.commons);
+		typeof(Commonobjs).GetField("created", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+		Application.platform = RuntimePlatform.WindowsEditor;
+		Play.Taps("btn0003 btn0004");
+		Play.Continue("SceneNO 5");
+		Assert.DoesNotContain("interstitial ca-app-pub-example/android-interstitial shown", Play.Output.ToString());
 		Assert.StartsWith(": MainGames, camera (60, 0, 0), SceneNO 5", Play.Line());
 	}
 

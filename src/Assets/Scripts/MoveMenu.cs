@@ -169,11 +169,13 @@ public class MoveMenu : MonoBehaviour
 			Destroy(GameObject.Find("TouB026"));
 			Destroy(GameObject.Find("BI0504"));
 			GameObject.Find("ItemWaku03").SendMessage("ChangeT04");
+			GameObject.Find("Item013b").SendMessage("ChangeT01");
 		} else if (item13 == 5) {
 			Destroy(GameObject.Find("TouB026"));
 			Destroy(GameObject.Find("BI0504"));
 			Destroy(GameObject.Find("BI1102"));
 			GameObject.Find("ItemWaku03").SendMessage("ChangeT05");
+			GameObject.Find("Item013b").SendMessage("ChangeT01");
 		}
 
 		int item08 = PlayerPrefs.GetInt("Item08");

@@ -78,7 +78,7 @@ public class Commonobjs : MonoBehaviour {
 
 	public void RequestBannerINTSHOW()
 	{
-		if (interstitial.IsLoaded()) {
+		if (interstitial != null && interstitial.IsLoaded()) {
 			interstitial.Show();
 		}
 	}
