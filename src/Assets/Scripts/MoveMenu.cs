@@ -15,9 +15,9 @@ public class MoveMenu : MonoBehaviour
 	private int djnum03;
 	private int djnum04;
 	private int rockarhen;
-	private float karifloot01;
-	private float karifloot02;
-	private float karifloot03;
+	private float boxRed;
+	private float boxGreen;
+	private float boxBlue;
 	private int mitsubtn;
 	private bool animalsound;
 	private float longTapDuration = 0.6f;
@@ -271,74 +271,74 @@ public class MoveMenu : MonoBehaviour
 
 		int block01 = PlayerPrefs.GetInt("Flagblockc01");
 		if (block01 == 1) {
-			karifloot01 = 1f; karifloot02 = 1f; karifloot03 = 0f;
-			bxcloorchange01();
+			boxRed = 1f; boxGreen = 1f; boxBlue = 0f;
+			boxColorChange01();
 		} else if (block01 == 2) {
-			karifloot01 = 0f; karifloot02 = 0.6f; karifloot03 = 1f;
-			bxcloorchange01();
+			boxRed = 0f; boxGreen = 0.6f; boxBlue = 1f;
+			boxColorChange01();
 		} else if (block01 == 3) {
-			karifloot01 = 1f; karifloot02 = 0.1f; karifloot03 = 0.25f;
-			bxcloorchange01();
+			boxRed = 1f; boxGreen = 0.1f; boxBlue = 0.25f;
+			boxColorChange01();
 		} else if (block01 == 4) {
-			karifloot01 = 0f; karifloot02 = 0.8f; karifloot03 = 0f;
-			bxcloorchange01();
+			boxRed = 0f; boxGreen = 0.8f; boxBlue = 0f;
+			boxColorChange01();
 		} else if (block01 == 5) {
-			karifloot01 = 1f; karifloot02 = 0.45f; karifloot03 = 0f;
-			bxcloorchange01();
+			boxRed = 1f; boxGreen = 0.45f; boxBlue = 0f;
+			boxColorChange01();
 		} else if (block01 == 6) {
-			karifloot01 = 0.6f; karifloot02 = 0.3f; karifloot03 = 1f;
-			bxcloorchange01();
+			boxRed = 0.6f; boxGreen = 0.3f; boxBlue = 1f;
+			boxColorChange01();
 		} else if (block01 == 7) {
-			karifloot01 = 0.35f; karifloot02 = 0.35f; karifloot03 = 0.35f;
-			bxcloorchange01();
+			boxRed = 0.35f; boxGreen = 0.35f; boxBlue = 0.35f;
+			boxColorChange01();
 		}
 
 		int block02 = PlayerPrefs.GetInt("Flagblockc02");
 		if (block02 == 1) {
-			karifloot01 = 1f; karifloot02 = 1f; karifloot03 = 0f;
-			bxcloorchange02();
+			boxRed = 1f; boxGreen = 1f; boxBlue = 0f;
+			boxColorChange02();
 		} else if (block02 == 2) {
-			karifloot01 = 0f; karifloot02 = 0.6f; karifloot03 = 1f;
-			bxcloorchange02();
+			boxRed = 0f; boxGreen = 0.6f; boxBlue = 1f;
+			boxColorChange02();
 		} else if (block02 == 3) {
-			karifloot01 = 1f; karifloot02 = 0.1f; karifloot03 = 0.25f;
-			bxcloorchange02();
+			boxRed = 1f; boxGreen = 0.1f; boxBlue = 0.25f;
+			boxColorChange02();
 		} else if (block02 == 4) {
-			karifloot01 = 0f; karifloot02 = 0.8f; karifloot03 = 0f;
-			bxcloorchange02();
+			boxRed = 0f; boxGreen = 0.8f; boxBlue = 0f;
+			boxColorChange02();
 		} else if (block02 == 5) {
-			karifloot01 = 1f; karifloot02 = 0.45f; karifloot03 = 0f;
-			bxcloorchange02();
+			boxRed = 1f; boxGreen = 0.45f; boxBlue = 0f;
+			boxColorChange02();
 		} else if (block02 == 6) {
-			karifloot01 = 0.6f; karifloot02 = 0.3f; karifloot03 = 1f;
-			bxcloorchange02();
+			boxRed = 0.6f; boxGreen = 0.3f; boxBlue = 1f;
+			boxColorChange02();
 		} else if (block02 == 7) {
-			karifloot01 = 0.35f; karifloot02 = 0.35f; karifloot03 = 0.35f;
-			bxcloorchange02();
+			boxRed = 0.35f; boxGreen = 0.35f; boxBlue = 0.35f;
+			boxColorChange02();
 		}
 
 		int block03 = PlayerPrefs.GetInt("Flagblockc03");
 		if (block03 == 1) {
-			karifloot01 = 1f; karifloot02 = 1f; karifloot03 = 0f;
-			bxcloorchange03();
+			boxRed = 1f; boxGreen = 1f; boxBlue = 0f;
+			boxColorChange03();
 		} else if (block03 == 2) {
-			karifloot01 = 0f; karifloot02 = 0.6f; karifloot03 = 1f;
-			bxcloorchange03();
+			boxRed = 0f; boxGreen = 0.6f; boxBlue = 1f;
+			boxColorChange03();
 		} else if (block03 == 3) {
-			karifloot01 = 1f; karifloot02 = 0.1f; karifloot03 = 0.25f;
-			bxcloorchange03();
+			boxRed = 1f; boxGreen = 0.1f; boxBlue = 0.25f;
+			boxColorChange03();
 		} else if (block03 == 4) {
-			karifloot01 = 0f; karifloot02 = 0.8f; karifloot03 = 0f;
-			bxcloorchange03();
+			boxRed = 0f; boxGreen = 0.8f; boxBlue = 0f;
+			boxColorChange03();
 		} else if (block03 == 5) {
-			karifloot01 = 1f; karifloot02 = 0.45f; karifloot03 = 0f;
-			bxcloorchange03();
+			boxRed = 1f; boxGreen = 0.45f; boxBlue = 0f;
+			boxColorChange03();
 		} else if (block03 == 6) {
-			karifloot01 = 0.6f; karifloot02 = 0.3f; karifloot03 = 1f;
-			bxcloorchange03();
+			boxRed = 0.6f; boxGreen = 0.3f; boxBlue = 1f;
+			boxColorChange03();
 		} else if (block03 == 7) {
-			karifloot01 = 0.35f; karifloot02 = 0.35f; karifloot03 = 0.35f;
-			bxcloorchange03();
+			boxRed = 0.35f; boxGreen = 0.35f; boxBlue = 0.35f;
+			boxColorChange03();
 		}
 
 		if (item14 == 4 && item15 == 4 && item16 == 4) {
@@ -1133,25 +1133,25 @@ public class MoveMenu : MonoBehaviour
 		iTween.MoveTo(door, iTween.Hash("x", 85f, "islocal", true, "time", 6f));
 	}
 
-	void bxcloorchange01()
+	void boxColorChange01()
 	{
-		GameObject.Find("ItemWaku01").GetComponent<SpriteRenderer>().color = new Color(karifloot01, karifloot02, karifloot03, 1f);
-		GameObject.Find("Item014b").GetComponent<SpriteRenderer>().color = new Color(karifloot01, karifloot02, karifloot03, 1f);
-		GameObject.Find("hameblo01").GetComponent<SpriteRenderer>().color = new Color(karifloot01, karifloot02, karifloot03, 1f);
+		GameObject.Find("ItemWaku01").GetComponent<SpriteRenderer>().color = new Color(boxRed, boxGreen, boxBlue, 1f);
+		GameObject.Find("Item014b").GetComponent<SpriteRenderer>().color = new Color(boxRed, boxGreen, boxBlue, 1f);
+		GameObject.Find("hameblo01").GetComponent<SpriteRenderer>().color = new Color(boxRed, boxGreen, boxBlue, 1f);
 	}
 
-	void bxcloorchange02()
+	void boxColorChange02()
 	{
-		GameObject.Find("ItemWaku02").GetComponent<SpriteRenderer>().color = new Color(karifloot01, karifloot02, karifloot03, 1f);
-		GameObject.Find("Item015b").GetComponent<SpriteRenderer>().color = new Color(karifloot01, karifloot02, karifloot03, 1f);
-		GameObject.Find("hameblo02").GetComponent<SpriteRenderer>().color = new Color(karifloot01, karifloot02, karifloot03, 1f);
+		GameObject.Find("ItemWaku02").GetComponent<SpriteRenderer>().color = new Color(boxRed, boxGreen, boxBlue, 1f);
+		GameObject.Find("Item015b").GetComponent<SpriteRenderer>().color = new Color(boxRed, boxGreen, boxBlue, 1f);
+		GameObject.Find("hameblo02").GetComponent<SpriteRenderer>().color = new Color(boxRed, boxGreen, boxBlue, 1f);
 	}
 
-	void bxcloorchange03()
+	void boxColorChange03()
 	{
-		GameObject.Find("ItemWaku04").GetComponent<SpriteRenderer>().color = new Color(karifloot01, karifloot02, karifloot03, 1f);
-		GameObject.Find("Item016b").GetComponent<SpriteRenderer>().color = new Color(karifloot01, karifloot02, karifloot03, 1f);
-		GameObject.Find("hameblo03").GetComponent<SpriteRenderer>().color = new Color(karifloot01, karifloot02, karifloot03, 1f);
+		GameObject.Find("ItemWaku04").GetComponent<SpriteRenderer>().color = new Color(boxRed, boxGreen, boxBlue, 1f);
+		GameObject.Find("Item016b").GetComponent<SpriteRenderer>().color = new Color(boxRed, boxGreen, boxBlue, 1f);
+		GameObject.Find("hameblo03").GetComponent<SpriteRenderer>().color = new Color(boxRed, boxGreen, boxBlue, 1f);
 	}
 
 	void btnchi001()
@@ -1809,84 +1809,84 @@ public class MoveMenu : MonoBehaviour
 			} else if (tapName == "TouB063") {
 				if (PlayerPrefs.GetInt("Item14") == 2) {
 					GameObject.Find("SoundManegers").SendMessage("SE_015");
-					karifloot01 = 1f; karifloot02 = 1f; karifloot03 = 1f;
+					boxRed = 1f; boxGreen = 1f; boxBlue = 1f;
 					PlayerPrefs.SetInt("Flagblockc01", 0);
-					bxcloorchange01();
+					boxColorChange01();
 				}
 				if (PlayerPrefs.GetInt("Item15") == 2) {
 					GameObject.Find("SoundManegers").SendMessage("SE_015");
-					karifloot01 = 1f; karifloot02 = 1f; karifloot03 = 1f;
+					boxRed = 1f; boxGreen = 1f; boxBlue = 1f;
 					PlayerPrefs.SetInt("Flagblockc02", 0);
-					bxcloorchange02();
+					boxColorChange02();
 				}
 				if (PlayerPrefs.GetInt("Item16") == 2) {
 					GameObject.Find("SoundManegers").SendMessage("SE_015");
-					karifloot01 = 1f; karifloot02 = 1f; karifloot03 = 1f;
+					boxRed = 1f; boxGreen = 1f; boxBlue = 1f;
 					PlayerPrefs.SetInt("Flagblockc03", 0);
-					bxcloorchange03();
+					boxColorChange03();
 				}
 			} else if (tapName == "TouB064") {
 				if (PlayerPrefs.GetInt("Item14") == 2) {
 					GameObject.Find("SoundManegers").SendMessage("SE_015");
 					int block = PlayerPrefs.GetInt("Flagblockc01");
 					if (block == 2) {
-						karifloot01 = 0f; karifloot02 = 0.8f; karifloot03 = 0f;
+						boxRed = 0f; boxGreen = 0.8f; boxBlue = 0f;
 						PlayerPrefs.SetInt("Flagblockc01", 4);
-						bxcloorchange01();
+						boxColorChange01();
 					} else if (block == 3) {
-						karifloot01 = 1f; karifloot02 = 0.45f; karifloot03 = 0f;
+						boxRed = 1f; boxGreen = 0.45f; boxBlue = 0f;
 						PlayerPrefs.SetInt("Flagblockc01", 5);
-						bxcloorchange01();
+						boxColorChange01();
 					} else if (block == 6) {
-						karifloot01 = 0.35f; karifloot02 = 0.35f; karifloot03 = 0.35f;
+						boxRed = 0.35f; boxGreen = 0.35f; boxBlue = 0.35f;
 						PlayerPrefs.SetInt("Flagblockc01", 7);
-						bxcloorchange01();
+						boxColorChange01();
 					} else if (block != 1 && block != 4 && block != 5 && block != 7) {
-						karifloot01 = 1f; karifloot02 = 1f; karifloot03 = 0f;
+						boxRed = 1f; boxGreen = 1f; boxBlue = 0f;
 						PlayerPrefs.SetInt("Flagblockc01", 1);
-						bxcloorchange01();
+						boxColorChange01();
 					}
 				}
 				if (PlayerPrefs.GetInt("Item15") == 2) {
 					GameObject.Find("SoundManegers").SendMessage("SE_015");
 					int block = PlayerPrefs.GetInt("Flagblockc02");
 					if (block == 2) {
-						karifloot01 = 0f; karifloot02 = 0.8f; karifloot03 = 0f;
+						boxRed = 0f; boxGreen = 0.8f; boxBlue = 0f;
 						PlayerPrefs.SetInt("Flagblockc02", 4);
-						bxcloorchange02();
+						boxColorChange02();
 					} else if (block == 3) {
-						karifloot01 = 1f; karifloot02 = 0.45f; karifloot03 = 0f;
+						boxRed = 1f; boxGreen = 0.45f; boxBlue = 0f;
 						PlayerPrefs.SetInt("Flagblockc02", 5);
-						bxcloorchange02();
+						boxColorChange02();
 					} else if (block == 6) {
-						karifloot01 = 0.35f; karifloot02 = 0.35f; karifloot03 = 0.35f;
+						boxRed = 0.35f; boxGreen = 0.35f; boxBlue = 0.35f;
 						PlayerPrefs.SetInt("Flagblockc02", 7);
-						bxcloorchange02();
+						boxColorChange02();
 					} else if (block != 1 && block != 4 && block != 5 && block != 7) {
-						karifloot01 = 1f; karifloot02 = 1f; karifloot03 = 0f;
+						boxRed = 1f; boxGreen = 1f; boxBlue = 0f;
 						PlayerPrefs.SetInt("Flagblockc02", 1);
-						bxcloorchange02();
+						boxColorChange02();
 					}
 				}
 				if (PlayerPrefs.GetInt("Item16") == 2) {
 					GameObject.Find("SoundManegers").SendMessage("SE_015");
 					int block = PlayerPrefs.GetInt("Flagblockc03");
 					if (block == 2) {
-						karifloot01 = 0f; karifloot02 = 0.8f; karifloot03 = 0f;
+						boxRed = 0f; boxGreen = 0.8f; boxBlue = 0f;
 						PlayerPrefs.SetInt("Flagblockc03", 4);
-						bxcloorchange03();
+						boxColorChange03();
 					} else if (block == 3) {
-						karifloot01 = 1f; karifloot02 = 0.45f; karifloot03 = 0f;
+						boxRed = 1f; boxGreen = 0.45f; boxBlue = 0f;
 						PlayerPrefs.SetInt("Flagblockc03", 5);
-						bxcloorchange03();
+						boxColorChange03();
 					} else if (block == 6) {
-						karifloot01 = 0.35f; karifloot02 = 0.35f; karifloot03 = 0.35f;
+						boxRed = 0.35f; boxGreen = 0.35f; boxBlue = 0.35f;
 						PlayerPrefs.SetInt("Flagblockc03", 7);
-						bxcloorchange03();
+						boxColorChange03();
 					} else if (block != 1 && block != 4 && block != 5 && block != 7) {
-						karifloot01 = 1f; karifloot02 = 1f; karifloot03 = 0f;
+						boxRed = 1f; boxGreen = 1f; boxBlue = 0f;
 						PlayerPrefs.SetInt("Flagblockc03", 1);
-						bxcloorchange03();
+						boxColorChange03();
 					}
 				}
 			} else if (tapName == "TouB065") {
@@ -1894,63 +1894,63 @@ public class MoveMenu : MonoBehaviour
 					GameObject.Find("SoundManegers").SendMessage("SE_015");
 					int block = PlayerPrefs.GetInt("Flagblockc01");
 					if (block == 1) {
-						karifloot01 = 0f; karifloot02 = 0.8f; karifloot03 = 0f;
+						boxRed = 0f; boxGreen = 0.8f; boxBlue = 0f;
 						PlayerPrefs.SetInt("Flagblockc01", 4);
-						bxcloorchange01();
+						boxColorChange01();
 					} else if (block == 3) {
-						karifloot01 = 0.6f; karifloot02 = 0.3f; karifloot03 = 1f;
+						boxRed = 0.6f; boxGreen = 0.3f; boxBlue = 1f;
 						PlayerPrefs.SetInt("Flagblockc01", 6);
-						bxcloorchange01();
+						boxColorChange01();
 					} else if (block == 5) {
-						karifloot01 = 0.35f; karifloot02 = 0.35f; karifloot03 = 0.35f;
+						boxRed = 0.35f; boxGreen = 0.35f; boxBlue = 0.35f;
 						PlayerPrefs.SetInt("Flagblockc01", 7);
-						bxcloorchange01();
+						boxColorChange01();
 					} else if (block != 2 && block != 4 && block != 6 && block != 7) {
-						karifloot01 = 0f; karifloot02 = 0.6f; karifloot03 = 1f;
+						boxRed = 0f; boxGreen = 0.6f; boxBlue = 1f;
 						PlayerPrefs.SetInt("Flagblockc01", 2);
-						bxcloorchange01();
+						boxColorChange01();
 					}
 				}
 				if (PlayerPrefs.GetInt("Item15") == 2) {
 					GameObject.Find("SoundManegers").SendMessage("SE_015");
 					int block = PlayerPrefs.GetInt("Flagblockc02");
 					if (block == 1) {
-						karifloot01 = 0f; karifloot02 = 0.8f; karifloot03 = 0f;
+						boxRed = 0f; boxGreen = 0.8f; boxBlue = 0f;
 						PlayerPrefs.SetInt("Flagblockc02", 4);
-						bxcloorchange02();
+						boxColorChange02();
 					} else if (block == 3) {
-						karifloot01 = 0.6f; karifloot02 = 0.3f; karifloot03 = 1f;
+						boxRed = 0.6f; boxGreen = 0.3f; boxBlue = 1f;
 						PlayerPrefs.SetInt("Flagblockc02", 6);
-						bxcloorchange02();
+						boxColorChange02();
 					} else if (block == 5) {
-						karifloot01 = 0.35f; karifloot02 = 0.35f; karifloot03 = 0.35f;
+						boxRed = 0.35f; boxGreen = 0.35f; boxBlue = 0.35f;
 						PlayerPrefs.SetInt("Flagblockc02", 7);
-						bxcloorchange02();
+						boxColorChange02();
 					} else if (block != 2 && block != 4 && block != 6 && block != 7) {
-						karifloot01 = 0f; karifloot02 = 0.6f; karifloot03 = 1f;
+						boxRed = 0f; boxGreen = 0.6f; boxBlue = 1f;
 						PlayerPrefs.SetInt("Flagblockc02", 2);
-						bxcloorchange02();
+						boxColorChange02();
 					}
 				}
 				if (PlayerPrefs.GetInt("Item16") == 2) {
 					GameObject.Find("SoundManegers").SendMessage("SE_015");
 					int block = PlayerPrefs.GetInt("Flagblockc03");
 					if (block == 1) {
-						karifloot01 = 0f; karifloot02 = 0.8f; karifloot03 = 0f;
+						boxRed = 0f; boxGreen = 0.8f; boxBlue = 0f;
 						PlayerPrefs.SetInt("Flagblockc03", 4);
-						bxcloorchange03();
+						boxColorChange03();
 					} else if (block == 3) {
-						karifloot01 = 0.6f; karifloot02 = 0.3f; karifloot03 = 1f;
+						boxRed = 0.6f; boxGreen = 0.3f; boxBlue = 1f;
 						PlayerPrefs.SetInt("Flagblockc03", 6);
-						bxcloorchange03();
+						boxColorChange03();
 					} else if (block == 5) {
-						karifloot01 = 0.35f; karifloot02 = 0.35f; karifloot03 = 0.35f;
+						boxRed = 0.35f; boxGreen = 0.35f; boxBlue = 0.35f;
 						PlayerPrefs.SetInt("Flagblockc03", 7);
-						bxcloorchange03();
+						boxColorChange03();
 					} else if (block != 2 && block != 4 && block != 6 && block != 7) {
-						karifloot01 = 0f; karifloot02 = 0.6f; karifloot03 = 1f;
+						boxRed = 0f; boxGreen = 0.6f; boxBlue = 1f;
 						PlayerPrefs.SetInt("Flagblockc03", 2);
-						bxcloorchange03();
+						boxColorChange03();
 					}
 				}
 			} else if (tapName == "TouB066") {
@@ -1958,63 +1958,63 @@ public class MoveMenu : MonoBehaviour
 					GameObject.Find("SoundManegers").SendMessage("SE_015");
 					int block = PlayerPrefs.GetInt("Flagblockc01");
 					if (block == 1) {
-						karifloot01 = 1f; karifloot02 = 0.45f; karifloot03 = 0f;
+						boxRed = 1f; boxGreen = 0.45f; boxBlue = 0f;
 						PlayerPrefs.SetInt("Flagblockc01", 5);
-						bxcloorchange01();
+						boxColorChange01();
 					} else if (block == 2) {
-						karifloot01 = 0.6f; karifloot02 = 0.3f; karifloot03 = 1f;
+						boxRed = 0.6f; boxGreen = 0.3f; boxBlue = 1f;
 						PlayerPrefs.SetInt("Flagblockc01", 6);
-						bxcloorchange01();
+						boxColorChange01();
 					} else if (block == 4) {
-						karifloot01 = 0.35f; karifloot02 = 0.35f; karifloot03 = 0.35f;
+						boxRed = 0.35f; boxGreen = 0.35f; boxBlue = 0.35f;
 						PlayerPrefs.SetInt("Flagblockc01", 7);
-						bxcloorchange01();
+						boxColorChange01();
 					} else if (block != 3 && block != 5 && block != 6 && block != 7) {
-						karifloot01 = 1f; karifloot02 = 0.1f; karifloot03 = 0.25f;
+						boxRed = 1f; boxGreen = 0.1f; boxBlue = 0.25f;
 						PlayerPrefs.SetInt("Flagblockc01", 3);
-						bxcloorchange01();
+						boxColorChange01();
 					}
 				}
 				if (PlayerPrefs.GetInt("Item15") == 2) {
 					GameObject.Find("SoundManegers").SendMessage("SE_015");
 					int block = PlayerPrefs.GetInt("Flagblockc02");
 					if (block == 1) {
-						karifloot01 = 1f; karifloot02 = 0.45f; karifloot03 = 0f;
+						boxRed = 1f; boxGreen = 0.45f; boxBlue = 0f;
 						PlayerPrefs.SetInt("Flagblockc02", 5);
-						bxcloorchange02();
+						boxColorChange02();
 					} else if (block == 2) {
-						karifloot01 = 0.6f; karifloot02 = 0.3f; karifloot03 = 1f;
+						boxRed = 0.6f; boxGreen = 0.3f; boxBlue = 1f;
 						PlayerPrefs.SetInt("Flagblockc02", 6);
-						bxcloorchange02();
+						boxColorChange02();
 					} else if (block == 4) {
-						karifloot01 = 0.35f; karifloot02 = 0.35f; karifloot03 = 0.35f;
+						boxRed = 0.35f; boxGreen = 0.35f; boxBlue = 0.35f;
 						PlayerPrefs.SetInt("Flagblockc02", 7);
-						bxcloorchange02();
+						boxColorChange02();
 					} else if (block != 3 && block != 5 && block != 6 && block != 7) {
-						karifloot01 = 1f; karifloot02 = 0.1f; karifloot03 = 0.25f;
+						boxRed = 1f; boxGreen = 0.1f; boxBlue = 0.25f;
 						PlayerPrefs.SetInt("Flagblockc02", 3);
-						bxcloorchange02();
+						boxColorChange02();
 					}
 				}
 				if (PlayerPrefs.GetInt("Item16") == 2) {
 					GameObject.Find("SoundManegers").SendMessage("SE_015");
 					int block = PlayerPrefs.GetInt("Flagblockc03");
 					if (block == 1) {
-						karifloot01 = 1f; karifloot02 = 0.45f; karifloot03 = 0f;
+						boxRed = 1f; boxGreen = 0.45f; boxBlue = 0f;
 						PlayerPrefs.SetInt("Flagblockc03", 5);
-						bxcloorchange03();
+						boxColorChange03();
 					} else if (block == 2) {
-						karifloot01 = 0.6f; karifloot02 = 0.3f; karifloot03 = 1f;
+						boxRed = 0.6f; boxGreen = 0.3f; boxBlue = 1f;
 						PlayerPrefs.SetInt("Flagblockc03", 6);
-						bxcloorchange03();
+						boxColorChange03();
 					} else if (block == 4) {
-						karifloot01 = 0.35f; karifloot02 = 0.35f; karifloot03 = 0.35f;
+						boxRed = 0.35f; boxGreen = 0.35f; boxBlue = 0.35f;
 						PlayerPrefs.SetInt("Flagblockc03", 7);
-						bxcloorchange03();
+						boxColorChange03();
 					} else if (block != 3 && block != 5 && block != 6 && block != 7) {
-						karifloot01 = 1f; karifloot02 = 0.1f; karifloot03 = 0.25f;
+						boxRed = 1f; boxGreen = 0.1f; boxBlue = 0.25f;
 						PlayerPrefs.SetInt("Flagblockc03", 3);
-						bxcloorchange03();
+						boxColorChange03();
 					}
 				}
 			}
