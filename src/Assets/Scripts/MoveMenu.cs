@@ -349,7 +349,7 @@ public class MoveMenu : MonoBehaviour
 
 	void Update()
 	{
-		LongPressss();
+		LongPress();
 		if (Input.GetMouseButtonDown(0)) {
 			SceneNO = PlayerPrefs.GetInt("SceneNO");
 			if (SceneNO == 2) { TapScene002(); }
@@ -386,42 +386,42 @@ public class MoveMenu : MonoBehaviour
 					CamPosX = 45; CamPosY = 0;
 					PlayerPrefs.SetInt("SceneNO", 4);
 					YajiFlash001();
-					CommonScripyt();
+					CommonScript();
 				} else if (tapName == "yajirushi002") {
 					CamPosX = 15; CamPosY = 0;
 					PlayerPrefs.SetInt("SceneNO", 2);
 					YajiFlash002();
-					CommonScripyt();
+					CommonScript();
 				} else if (tapName == "yajirushi003") {
 					CamPosX = 0; CamPosY = 0;
 					PlayerPrefs.SetInt("SceneNO", 1);
 					YajiFlash001();
-					CommonScripyt();
+					CommonScript();
 				} else if (tapName == "yajirushi004") {
 					CamPosX = 30; CamPosY = 0;
 					PlayerPrefs.SetInt("SceneNO", 3);
 					YajiFlash002();
-					CommonScripyt();
+					CommonScript();
 				} else if (tapName == "yajirushi005") {
 					CamPosX = 15; CamPosY = 0;
 					PlayerPrefs.SetInt("SceneNO", 2);
 					YajiFlash001();
-					CommonScripyt();
+					CommonScript();
 				} else if (tapName == "yajirushi006") {
 					CamPosX = 45; CamPosY = 0;
 					PlayerPrefs.SetInt("SceneNO", 4);
 					YajiFlash002();
-					CommonScripyt();
+					CommonScript();
 				} else if (tapName == "yajirushi007") {
 					CamPosX = 30; CamPosY = 0;
 					PlayerPrefs.SetInt("SceneNO", 3);
 					YajiFlash001();
-					CommonScripyt();
+					CommonScript();
 				} else if (tapName == "yajirushi008") {
 					CamPosX = 0; CamPosY = 0;
 					PlayerPrefs.SetInt("SceneNO", 1);
 					YajiFlash002();
-					CommonScripyt();
+					CommonScript();
 				} else if (tapName == "yajirushi009" || tapName == "yajirushi018" || tapName == "yajirushi020") {
 					CamPosX = 15; CamPosY = 0;
 					PlayerPrefs.SetInt("SceneNO", 2);
@@ -435,15 +435,15 @@ public class MoveMenu : MonoBehaviour
 					GameObject.Find("Numbc03").SendMessage("ChangeT01");
 					GameObject.Find("Numbc04").SendMessage("ChangeT01");
 					GameObject.Find("Numbc05").SendMessage("ChangeT01");
-					CommonScripyt();
+					CommonScript();
 				} else if (tapName == "yajirushi010") {
 					CamPosX = 30; CamPosY = 0;
 					PlayerPrefs.SetInt("SceneNO", 3);
-					CommonScripyt();
+					CommonScript();
 				} else if (tapName == "yajirushi011" || tapName == "yajirushi015" || tapName == "yajirushi016" || tapName == "yajirushi017") {
 					CamPosX = 45; CamPosY = 0;
 					PlayerPrefs.SetInt("SceneNO", 4);
-					CommonScripyt();
+					CommonScript();
 				} else if (tapName == "yajirushi012" || tapName == "yajirushi013" || tapName == "yajirushi019") {
 					djnum00flg = false;
 					GameObject.Find("Numbb01").SendMessage("ChangeT08");
@@ -456,60 +456,60 @@ public class MoveMenu : MonoBehaviour
 					djnum04 = 0;
 					CamPosX = 0; CamPosY = 0;
 					PlayerPrefs.SetInt("SceneNO", 1);
-					CommonScripyt();
+					CommonScript();
 				} else if (tapName == "yajirushi014") {
 					CamPosX = 15; CamPosY = -20;
 					PlayerPrefs.SetInt("SceneNO", 9);
-					CommonScripyt();
+					CommonScript();
 				} else if (tapName == "yajirushi021") {
 					CamPosX = 90; CamPosY = -20;
 					PlayerPrefs.SetInt("SceneNO", 23);
 					YajiFlash001();
-					CommonScripyt();
+					CommonScript();
 				} else if (tapName == "yajirushi022") {
 					CamPosX = 60; CamPosY = -20;
 					PlayerPrefs.SetInt("SceneNO", 21);
 					YajiFlash002();
-					CommonScripyt();
+					CommonScript();
 				} else if (tapName == "yajirushi023") {
 					CamPosX = 45; CamPosY = -20;
 					PlayerPrefs.SetInt("SceneNO", 20);
 					YajiFlash001();
-					CommonScripyt();
+					CommonScript();
 				} else if (tapName == "yajirushi024") {
 					CamPosX = 75; CamPosY = -20;
 					PlayerPrefs.SetInt("SceneNO", 22);
 					YajiFlash002();
-					CommonScripyt();
+					CommonScript();
 				} else if (tapName == "yajirushi025") {
 					CamPosX = 60; CamPosY = -20;
 					PlayerPrefs.SetInt("SceneNO", 21);
 					YajiFlash001();
-					CommonScripyt();
+					CommonScript();
 				} else if (tapName == "yajirushi026") {
 					CamPosX = 90; CamPosY = -20;
 					PlayerPrefs.SetInt("SceneNO", 23);
 					YajiFlash002();
-					CommonScripyt();
+					CommonScript();
 				} else if (tapName == "yajirushi027") {
 					CamPosX = 75; CamPosY = -20;
 					PlayerPrefs.SetInt("SceneNO", 22);
 					YajiFlash001();
-					CommonScripyt();
+					CommonScript();
 				} else if (tapName == "yajirushi028") {
 					CamPosX = 45; CamPosY = -20;
 					PlayerPrefs.SetInt("SceneNO", 20);
 					YajiFlash002();
-					CommonScripyt();
+					CommonScript();
 				} else if (tapName == "TouB001") {
 					if (PlayerPrefs.GetInt("Flag01number") == 1) {
 						CamPosX = 15; CamPosY = -20;
 						PlayerPrefs.SetInt("SceneNO", 9);
-						CommonScripyt();
+						CommonScript();
 					} else {
 						CamPosX = 0; CamPosY = -20;
 						PlayerPrefs.SetInt("SceneNO", 8);
-						CommonScripyt();
+						CommonScript();
 					}
 				} else if (tapName == "TouB027") {
 					if (PlayerPrefs.GetInt("Item12") == 2) {
@@ -526,7 +526,7 @@ public class MoveMenu : MonoBehaviour
 					if (door.transform.localPosition.x > 0.8f) {
 						CamPosX = 45; CamPosY = -20;
 						PlayerPrefs.SetInt("SceneNO", 20);
-						CommonScripyt();
+						CommonScript();
 					} else {
 						GameObject.Find("SoundManegers").SendMessage("SE_006");
 					}
@@ -872,7 +872,7 @@ public class MoveMenu : MonoBehaviour
 		}
 	}
 
-	void LongPressss()
+	void LongPress()
 	{
 		if (tapFlg && Time.realtimeSinceStartup - lastTap > longTapDuration) {
 			if (Selectitem == 1) {
@@ -1000,7 +1000,7 @@ public class MoveMenu : MonoBehaviour
 		}
 	}
 
-	void CommonScripyt()
+	void CommonScript()
 	{
 		GameObject.Find("SoundManegers").SendMessage("SE_001");
 		GameObject.Find("MainCamera").transform.position = new Vector3(CamPosX, CamPosY, 0f);
@@ -1205,7 +1205,7 @@ public class MoveMenu : MonoBehaviour
 				GameObject.Find("Numbc05").GetComponent<BoxCollider>().enabled = true;
 				CamPosX = 60; CamPosY = 0;
 				PlayerPrefs.SetInt("SceneNO", 5);
-				CommonScripyt();
+				CommonScript();
 			} else if (tapName == "BI0202") {
 				if (PlayerPrefs.GetInt("Item05") == 4) {
 					GameObject.Find("SoundManegers").SendMessage("SE_002");
@@ -1226,7 +1226,7 @@ public class MoveMenu : MonoBehaviour
 			if (tapName == "TouB003") {
 				CamPosX = 75; CamPosY = 0;
 				PlayerPrefs.SetInt("SceneNO", 6);
-				CommonScripyt();
+				CommonScript();
 			} else if (tapName == "TouB012") {
 				GameObject.Find("SoundManegers").SendMessage("SE_002");
 				PlayerPrefs.SetInt("Item04", 1);
@@ -1246,7 +1246,7 @@ public class MoveMenu : MonoBehaviour
 			if (tapName == "TouB004") {
 				CamPosX = 90; CamPosY = 0;
 				PlayerPrefs.SetInt("SceneNO", 7);
-				CommonScripyt();
+				CommonScript();
 			}
 		}
 	}
@@ -1518,7 +1518,7 @@ public class MoveMenu : MonoBehaviour
 						animalsound = true;
 						GameObject.Find("SoundManegers").SendMessage("SE_016");
 					}
-					CommonScripyt();
+					CommonScript();
 				}
 			}
 		}
@@ -1650,7 +1650,7 @@ public class MoveMenu : MonoBehaviour
 			if (tapName == "TouB018") {
 				CamPosX = 15; CamPosY = -20;
 				PlayerPrefs.SetInt("SceneNO", 9);
-				CommonScripyt();
+				CommonScript();
 			}
 		}
 	}
@@ -1689,7 +1689,7 @@ public class MoveMenu : MonoBehaviour
 			} else if (tapName == "TouB067") {
 				CamPosX = 75; CamPosY = -40;
 				PlayerPrefs.SetInt("SceneNO", 29);
-				CommonScripyt();
+				CommonScript();
 			} else if (tapName == "TouB068") {
 				int item14 = PlayerPrefs.GetInt("Item14");
 				int item15 = PlayerPrefs.GetInt("Item15");
@@ -1714,7 +1714,7 @@ public class MoveMenu : MonoBehaviour
 				rockarhen = 0;
 				CamPosX = 60; CamPosY = -40;
 				PlayerPrefs.SetInt("SceneNO", 27);
-				CommonScripyt();
+				CommonScript();
 			} else if (tapName == "BI1202") {
 				PlayerPrefs.SetInt("Flag03kami", 1);
 				GameObject.Find("SoundManegers").SendMessage("SE_009");
@@ -1733,11 +1733,11 @@ public class MoveMenu : MonoBehaviour
 			if (tapName == "TouB029") {
 				CamPosX = 30; CamPosY = 0;
 				PlayerPrefs.SetInt("SceneNO", 3);
-				CommonScripyt();
+				CommonScript();
 			} else if (tapName == "TouB030") {
 				CamPosX = 15; CamPosY = -40;
 				PlayerPrefs.SetInt("SceneNO", 24);
-				CommonScripyt();
+				CommonScript();
 			}
 		}
 	}
@@ -1751,11 +1751,11 @@ public class MoveMenu : MonoBehaviour
 			if (tapName == "TouB031") {
 				CamPosX = 30; CamPosY = -40;
 				PlayerPrefs.SetInt("SceneNO", 25);
-				CommonScripyt();
+				CommonScript();
 			} else if (tapName == "TouB032") {
 				CamPosX = 45; CamPosY = -40;
 				PlayerPrefs.SetInt("SceneNO", 26);
-				CommonScripyt();
+				CommonScript();
 			} else if (tapName == "TouB040") {
 				if (PlayerPrefs.GetInt("Item05") == 4) {
 					GameObject.Find("ItemWakuSS").transform.localPosition = new Vector3(0f, 42f, 13.5f);
@@ -1779,7 +1779,7 @@ public class MoveMenu : MonoBehaviour
 			if (tapName == "yajirushi029" || tapName == "yajirushi033" || tapName == "yajirushi034") {
 				CamPosX = 75; CamPosY = -20;
 				PlayerPrefs.SetInt("SceneNO", 22);
-				CommonScripyt();
+				CommonScript();
 			} else if (tapName == "TouB034") {
 				GameObject.Find("SoundManegers").SendMessage("SE_004");
 				CamPosX = 15; CamPosY = -60;
@@ -1805,7 +1805,7 @@ public class MoveMenu : MonoBehaviour
 			if (tapName == "yajirushi030") {
 				CamPosX = 90; CamPosY = -20;
 				PlayerPrefs.SetInt("SceneNO", 23);
-				CommonScripyt();
+				CommonScript();
 			} else if (tapName == "TouB063") {
 				if (PlayerPrefs.GetInt("Item14") == 2) {
 					GameObject.Find("SoundManegers").SendMessage("SE_015");
@@ -2030,7 +2030,7 @@ public class MoveMenu : MonoBehaviour
 			if (tapName == "yajirushi031") {
 				CamPosX = 90; CamPosY = -20;
 				PlayerPrefs.SetInt("SceneNO", 23);
-				CommonScripyt();
+				CommonScript();
 			} else if (tapName == "TouB037") {
 				if (PlayerPrefs.GetInt("Item07") == 2) {
 					GameObject.Find("SoundManegers").SendMessage("SE_007");
@@ -2051,7 +2051,7 @@ public class MoveMenu : MonoBehaviour
 			if (tapName == "yajirushi032" || tapName == "yajirushi036" || tapName == "yajirushi037" || tapName == "yajirushi038" || tapName == "yajirushi039" || tapName == "yajirushi040") {
 				CamPosX = 60; CamPosY = -20;
 				PlayerPrefs.SetInt("SceneNO", 21);
-				CommonScripyt();
+				CommonScript();
 			} else if (tapName == "TouB045" || tapName == "TouB046" || tapName == "TouB047" || tapName == "TouB048" || tapName == "TouB049") {
 				GameObject.Find("SoundManegers").SendMessage("SE_006");
 			} else if (tapName == "TouB041" || tapName == "TouB053" || tapName == "TouB056" || tapName == "TouB059") {
@@ -2120,7 +2120,7 @@ public class MoveMenu : MonoBehaviour
 			if (tapName == "yajirushi035") {
 				CamPosX = 90; CamPosY = -20;
 				PlayerPrefs.SetInt("SceneNO", 23);
-				CommonScripyt();
+				CommonScript();
 			} else if (tapName == "TouB039") {
 				GameObject.Find("SoundManegers").SendMessage("SE_007");
 				CamPosX = 45; CamPosY = -40;
@@ -2154,7 +2154,7 @@ public class MoveMenu : MonoBehaviour
 				GameObject.Find("Colorbb03").GetComponent<BoxCollider>().enabled = true;
 				CamPosX = 45; CamPosY = -20;
 				PlayerPrefs.SetInt("SceneNO", 20);
-				CommonScripyt();
+				CommonScript();
 			} else if (tapName == "Colorbb01") {
 				if (mitsubtn == 0) {
 					GameObject.Find("SoundManegers").SendMessage("SE_012");
