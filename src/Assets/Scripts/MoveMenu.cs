@@ -14,7 +14,7 @@ public class MoveMenu : MonoBehaviour
 	private int djnum02;
 	private int djnum03;
 	private int djnum04;
-	private int rockarhen;
+	private int rockPathStep;
 	private float boxRed;
 	private float boxGreen;
 	private float boxBlue;
@@ -1711,7 +1711,7 @@ public class MoveMenu : MonoBehaviour
 		if (Physics.Raycast(ray, out hit)) {
 			string tapName = hit.collider.gameObject.name;
 			if (tapName == "TouB033") {
-				rockarhen = 0;
+				rockPathStep = 0;
 				CamPosX = 60; CamPosY = -40;
 				PlayerPrefs.SetInt("SceneNO", 27);
 				CommonScript();
@@ -2055,47 +2055,47 @@ public class MoveMenu : MonoBehaviour
 			} else if (tapName == "TouB045" || tapName == "TouB046" || tapName == "TouB047" || tapName == "TouB048" || tapName == "TouB049") {
 				GameObject.Find("SoundManegers").SendMessage("SE_006");
 			} else if (tapName == "TouB041" || tapName == "TouB053" || tapName == "TouB056" || tapName == "TouB059") {
-				if (rockarhen == 1 || rockarhen == 5) {
-					rockarhen++;
+				if (rockPathStep == 1 || rockPathStep == 5) {
+					rockPathStep++;
 				} else {
-					rockarhen = 0;
+					rockPathStep = 0;
 				}
 				CamPosX = 60; CamPosY = -60;
 				GameObject.Find("SoundManegers").SendMessage("SE_007");
 				Loading();
 			} else if (tapName == "TouB042" || tapName == "TouB050" || tapName == "TouB057" || tapName == "TouB060") {
-				if (rockarhen == 0 || rockarhen == 4) {
-					rockarhen++;
-				} else if (rockarhen == 8) {
-					rockarhen = 5;
+				if (rockPathStep == 0 || rockPathStep == 4) {
+					rockPathStep++;
+				} else if (rockPathStep == 8) {
+					rockPathStep = 5;
 				} else {
-					rockarhen = 1;
+					rockPathStep = 1;
 				}
 				CamPosX = 60; CamPosY = -80;
 				GameObject.Find("SoundManegers").SendMessage("SE_007");
 				Loading();
 			} else if (tapName == "TouB043" || tapName == "TouB051" || tapName == "TouB054" || tapName == "TouB061") {
-				if (rockarhen == 2 || rockarhen == 6) {
-					rockarhen++;
+				if (rockPathStep == 2 || rockPathStep == 6) {
+					rockPathStep++;
 				} else {
-					rockarhen = 0;
+					rockPathStep = 0;
 				}
 				CamPosX = 60; CamPosY = -100;
 				GameObject.Find("SoundManegers").SendMessage("SE_007");
 				Loading();
 			} else if (tapName == "TouB044" || tapName == "TouB052" || tapName == "TouB055" || tapName == "TouB058") {
-				if (rockarhen == 3 || rockarhen == 7) {
-					rockarhen++;
+				if (rockPathStep == 3 || rockPathStep == 7) {
+					rockPathStep++;
 				} else {
-					rockarhen = 0;
+					rockPathStep = 0;
 				}
 				CamPosX = 60; CamPosY = -120;
 				GameObject.Find("SoundManegers").SendMessage("SE_007");
 				Loading();
 			} else if (tapName == "TouB062") {
 				int item13 = PlayerPrefs.GetInt("Item13");
-				if (rockarhen == 8 && item13 == 5) {
-					rockarhen++;
+				if (rockPathStep == 8 && item13 == 5) {
+					rockPathStep++;
 					CamPosX = 60; CamPosY = -140;
 					GameObject.Find("SoundManegers").SendMessage("SE_003");
 					Loading();
