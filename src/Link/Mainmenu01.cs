@@ -22,8 +22,7 @@ public class Mainmenu01 : MonoBehaviour {
 				if (touchobj.name == "btn0001") {
 					
 					
-					GameObject trout = GameObject.Find ("bg_orange");
-					trout.transform.position = new Vector3 (0, -1.4f, 13);   
+					GameObject.Find ("bg_orange").transform.position = new Vector3 (0, -1.4f, 13);   
 					
 					
 					SceneNO = PlayerPrefs.GetInt("SceneNO" , 0);
@@ -31,8 +30,7 @@ public class Mainmenu01 : MonoBehaviour {
 
 						GameObject.Find ("SoundManegers").SendMessage("SE_001");
 						//set
-						GameObject fade = GameObject.Find ("fadetxc");
-						fade.transform.position = new Vector3 (0, 0, 12);  
+						GameObject.Find ("fadetxc").transform.position = new Vector3 (0, 0, 12);  
 						
 						
 					}else{
@@ -47,8 +45,7 @@ public class Mainmenu01 : MonoBehaviour {
 				else if (touchobj.name == "btn0002") {
 					
 					
-					GameObject trout = GameObject.Find ("bg_orange");
-					trout.transform.position = new Vector3 (0, -2.9f, 13);  
+					GameObject.Find ("bg_orange").transform.position = new Vector3 (0, -2.9f, 13);  
 					
 					GameObject.Find ("UI_SceneChange").SendMessage("MainGames_int");
 				} 
@@ -56,8 +53,7 @@ public class Mainmenu01 : MonoBehaviour {
 				
 				else if (touchobj.name == "btn0003") {
 					
-					GameObject trout = GameObject.Find ("bg_orange");
-					trout.transform.position = new Vector3 (0, -4.4f, 13);   
+					GameObject.Find ("bg_orange").transform.position = new Vector3 (0, -4.4f, 13);   
 
 
 					GameObject.Find ("UI_SceneChange").SendMessage("Information");
@@ -68,12 +64,10 @@ public class Mainmenu01 : MonoBehaviour {
 					
 					GameObject.Find ("SoundManegers").SendMessage("SE_001");
 					//set
-					GameObject fade = GameObject.Find ("fadetxc");
-					fade.transform.position = new Vector3 (0, 30f, 12);  
+					GameObject.Find ("fadetxc").transform.position = new Vector3 (0, 30f, 12);  
 					
 					
-					GameObject trout = GameObject.Find ("bg_orange");
-					trout.transform.position = new Vector3 (0, -15, 13);   
+					GameObject.Find ("bg_orange").transform.position = new Vector3 (0, -15, 13);   
 					
 					
 				} 
@@ -81,8 +75,7 @@ public class Mainmenu01 : MonoBehaviour {
 				else if (touchobj.name == "bg_glay") {
 					
 					
-					GameObject grout = GameObject.Find ("bg_glay");
-					grout.transform.position = new Vector3 (0, 60, 12);   
+					GameObject.Find ("bg_glay").transform.position = new Vector3 (0, 60, 12);   
 					
 					PlayerPrefs.DeleteAll ();
 					

@@ -21,8 +21,7 @@ public class Mainmenu03 : MonoBehaviour {
 				if (touchobj.name == "btn0004") {
 					
 					
-					GameObject trout = GameObject.Find ("bg_orange");
-					trout.transform.position = new Vector3 (0, -4.4f, 13);   
+					GameObject.Find ("bg_orange").transform.position = new Vector3 (0, -4.4f, 13);   
 					
 					
 					GameObject.Find ("UI_SceneChange").SendMessage("Title");
