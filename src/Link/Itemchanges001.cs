@@ -20,106 +20,91 @@ public class Itemchanges001 : MonoBehaviour {
 
 	void ChangeT01 () {
 
-		SpriteRenderer spriteRenderer =  this.gameObject.GetComponent<SpriteRenderer>();
-		spriteRenderer.sprite = Texture01;
+		GetComponent<SpriteRenderer>().sprite = Texture01;
 
 	}
 
 	void ChangeT02 () {
 		
-		SpriteRenderer spriteRenderer =  this.gameObject.GetComponent<SpriteRenderer>();
-		spriteRenderer.sprite = Texture02;
+		GetComponent<SpriteRenderer>().sprite = Texture02;
 		
 	}
 
 	void ChangeT03 () {
 		
-		SpriteRenderer spriteRenderer =  this.gameObject.GetComponent<SpriteRenderer>();
-		spriteRenderer.sprite = Texture03;
+		GetComponent<SpriteRenderer>().sprite = Texture03;
 		
 	}
 
 	void ChangeT04 () {
 		
-		SpriteRenderer spriteRenderer =  this.gameObject.GetComponent<SpriteRenderer>();
-		spriteRenderer.sprite = Texture04;
+		GetComponent<SpriteRenderer>().sprite = Texture04;
 		
 	}
 
 	void ChangeT05 () {
 		
-		SpriteRenderer spriteRenderer =  this.gameObject.GetComponent<SpriteRenderer>();
-		spriteRenderer.sprite = Texture05;
+		GetComponent<SpriteRenderer>().sprite = Texture05;
 
 	}
 
 	void ChangeT06 () {
 		
-		SpriteRenderer spriteRenderer =  this.gameObject.GetComponent<SpriteRenderer>();
-		spriteRenderer.sprite = Texture06;
+		GetComponent<SpriteRenderer>().sprite = Texture06;
 		
 	}
 
 	void ChangeT07 () {
 		
-		SpriteRenderer spriteRenderer =  this.gameObject.GetComponent<SpriteRenderer>();
-		spriteRenderer.sprite = Texture07;
+		GetComponent<SpriteRenderer>().sprite = Texture07;
 		
 	}
 
 	void ChangeT08 () {
 		
-		SpriteRenderer spriteRenderer =  this.gameObject.GetComponent<SpriteRenderer>();
-		spriteRenderer.sprite = Texture08;
+		GetComponent<SpriteRenderer>().sprite = Texture08;
 		
 	}
 
 	void ChangeT09 () {
 		
-		SpriteRenderer spriteRenderer =  this.gameObject.GetComponent<SpriteRenderer>();
-		spriteRenderer.sprite = Texture09;
+		GetComponent<SpriteRenderer>().sprite = Texture09;
 
 	}
 
 	void ChangeT10 () {
 		
-		SpriteRenderer spriteRenderer =  this.gameObject.GetComponent<SpriteRenderer>();
-		spriteRenderer.sprite = Texture10;
+		GetComponent<SpriteRenderer>().sprite = Texture10;
 		
 	}
 
 	void ChangeT11 () {
 		
-		SpriteRenderer spriteRenderer =  this.gameObject.GetComponent<SpriteRenderer>();
-		spriteRenderer.sprite = Texture11;
+		GetComponent<SpriteRenderer>().sprite = Texture11;
 		
 	}
 
 	void ChangeT12 () {
 		
-		SpriteRenderer spriteRenderer =  this.gameObject.GetComponent<SpriteRenderer>();
-		spriteRenderer.sprite = Texture12;
+		GetComponent<SpriteRenderer>().sprite = Texture12;
 		
 	}
 
 	void ChangeT13 () {
 		
-		SpriteRenderer spriteRenderer =  this.gameObject.GetComponent<SpriteRenderer>();
-		spriteRenderer.sprite = Texture13;
+		GetComponent<SpriteRenderer>().sprite = Texture13;
 		
 	}
 
 	void ChangeT14 () {
 		
-		SpriteRenderer spriteRenderer =  this.gameObject.GetComponent<SpriteRenderer>();
-		spriteRenderer.sprite = Texture14;
+		GetComponent<SpriteRenderer>().sprite = Texture14;
 
 	}
 
 	void ChangeT15 () {
 		
-		SpriteRenderer spriteRenderer =  this.gameObject.GetComponent<SpriteRenderer>();
-		spriteRenderer.sprite = Texture15;
+		GetComponent<SpriteRenderer>().sprite = Texture15;
 		
 	}
 

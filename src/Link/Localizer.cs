@@ -30,14 +30,12 @@ public class Localizer : MonoBehaviour {
 	}
 	
 	void IdouSPC01(){
-		SpriteRenderer spriteRenderer =  this.gameObject.GetComponent<SpriteRenderer>();
-		spriteRenderer.sprite = Idou001;
+		GetComponent<SpriteRenderer>().sprite = Idou001;
 	}
 	
 	
 	void IdouSPC02(){
-		SpriteRenderer spriteRenderer =  this.gameObject.GetComponent<SpriteRenderer>();
-		spriteRenderer.sprite = Idou002;
+		GetComponent<SpriteRenderer>().sprite = Idou002;
 	}
 	
 }

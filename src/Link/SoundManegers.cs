@@ -19,99 +19,85 @@ public class SoundManegers : MonoBehaviour {
 
 	void SE_001 () {
 
-		AudioSource audioSource = this.gameObject.GetComponent<AudioSource>();
-		audioSource.PlayOneShot(Sound001);
+		GetComponent<AudioSource>().PlayOneShot(Sound001);
 
 	}
 
 	void SE_002 () {
 
-		AudioSource audioSource = this.gameObject.GetComponent<AudioSource>();
-		audioSource.PlayOneShot(Sound002);
+		GetComponent<AudioSource>().PlayOneShot(Sound002);
 
 	}
 
 	void SE_003 () {
 
-		AudioSource audioSource = this.gameObject.GetComponent<AudioSource>();
-		audioSource.PlayOneShot(Sound003);
+		GetComponent<AudioSource>().PlayOneShot(Sound003);
 
 	}
 
 	void SE_004 () {
 
-		AudioSource audioSource = this.gameObject.GetComponent<AudioSource>();
-		audioSource.PlayOneShot(Sound004);
+		GetComponent<AudioSource>().PlayOneShot(Sound004);
 
 	}
 
 	void SE_005 () {
 
-		AudioSource audioSource = this.gameObject.GetComponent<AudioSource>();
-		audioSource.PlayOneShot(Sound005);
+		GetComponent<AudioSource>().PlayOneShot(Sound005);
 
 	}
 
 	void SE_006 () {
 
-		AudioSource audioSource = this.gameObject.GetComponent<AudioSource>();
-		audioSource.PlayOneShot(Sound006);
+		GetComponent<AudioSource>().PlayOneShot(Sound006);
 
 	}
 
 	void SE_007 () {
 
-		AudioSource audioSource = this.gameObject.GetComponent<AudioSource>();
-		audioSource.PlayOneShot(Sound007);
+		GetComponent<AudioSource>().PlayOneShot(Sound007);
 
 	}
 
 	void SE_008 () {
 
-		AudioSource audioSource = this.gameObject.GetComponent<AudioSource>();
-		audioSource.PlayOneShot(Sound008);
+		GetComponent<AudioSource>().PlayOneShot(Sound008);
 
 	}
 
 	void SE_009 () {
 
-		AudioSource audioSource = this.gameObject.GetComponent<AudioSource>();
-		audioSource.PlayOneShot(Sound009);
+		GetComponent<AudioSource>().PlayOneShot(Sound009);
 
 	}
 
 	void SE_010 () {
 
-		AudioSource audioSource = this.gameObject.GetComponent<AudioSource>();
-		audioSource.PlayOneShot(Sound010);
+		GetComponent<AudioSource>().PlayOneShot(Sound010);
 
 	}
 
 	void SE_011 () {
 
-		AudioSource audioSource = this.gameObject.GetComponent<AudioSource>();
-		audioSource.PlayOneShot(Sound011);
+		GetComponent<AudioSource>().PlayOneShot(Sound011);
 
 	}
 
 	void SE_012 () {
 
-		AudioSource audioSource = this.gameObject.GetComponent<AudioSource>();
-		audioSource.PlayOneShot(Sound012);
+		GetComponent<AudioSource>().PlayOneShot(Sound012);
 
 	}
 
 	void SE_015 () {
 
-		AudioSource audioSource = this.gameObject.GetComponent<AudioSource>();
-		audioSource.PlayOneShot(Sound015);
+		GetComponent<AudioSource>().PlayOneShot(Sound015);
 
 	}
 
 	void SE_016 () {
 
-		AudioSource audioSource = this.gameObject.GetComponent<AudioSource>();
-		audioSource.PlayOneShot(Sound016);
+		GetComponent<AudioSource>().PlayOneShot(Sound016);
 
 	}
 
